@@ -287,6 +287,7 @@ namespace UINHelper2
             // the minute timers start.
             ReadOption();
             loadLanguage();
+            while (!common.FinishReadXML) Thread.Sleep(10);
             ReadMessageOverdue();
 
             // Polls every second until the clock reaches second 0, then hands over to the 60 s
@@ -602,6 +603,7 @@ namespace UINHelper2
 
         private void menuItemExit_Click(object sender, EventArgs e)
         {
+            endSessionPending = true;
             Application.Exit();
         }
 

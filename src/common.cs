@@ -1,6 +1,5 @@
 namespace UINHelper2
 {
-    using AssemblyHelper;
     using Microsoft.Win32;
     using System;
     using System.Data;
@@ -34,6 +33,14 @@ namespace UINHelper2
                     manager = LZh_cn.ResourceManager;
                 }
                 return manager;
+            }
+        }
+        public static DateTime SysDateTime
+        {
+            get
+            {
+                DateTime now = DateTime.Now;
+                return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
             }
         }
         public static MessageDataSet.MessageDataTableRow[] MessageUseful

@@ -4,18 +4,18 @@ namespace UINHelper2
     using System.Data;
     using System.IO;
 
-    internal class xmlFile
+    internal class XmlSerializerFile
     {
         private string xmlFilePath;
 
-        public xmlFile(string xmlPath)
+        public XmlSerializerFile(string xmlPath)
         {
             this.xmlFilePath = xmlPath;
         }
 
-        public DataSet ReadXML()
+        public MessageDataSet ReadXML()
         {
-            DataSet dataSet = new DataSet();
+            MessageDataSet dataSet = new MessageDataSet();
             try
             {
                 FileStream stream = new FileStream(this.xmlFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -33,7 +33,7 @@ namespace UINHelper2
             bool flag = true;
             try
             {
-                FileStream stream = new FileStream(this.xmlFilePath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                FileStream stream = new FileStream(this.xmlFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 ds.WriteXml(stream, XmlWriteMode.WriteSchema);
                 stream.Close();
             }
