@@ -55,9 +55,9 @@ namespace UINHelper2
             // 
             this.AcceptButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(320, 183);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.lblTime);
             this.Controls.Add(this.txtContent);
-            this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;

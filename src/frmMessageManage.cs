@@ -113,15 +113,15 @@ namespace UINHelper2
             this.rbOnce.AutoSize = true;
             this.rbOnce.Location = new System.Drawing.Point(80, 325);
             this.rbRepeat.AutoSize = true;
-            this.rbRepeat.Location = new System.Drawing.Point(160, 325);
+            this.rbRepeat.Location = new System.Drawing.Point(190, 325);
             this.lblEvery.AutoSize = true;
-            this.lblEvery.Location = new System.Drawing.Point(250, 327);
-            this.nudFrequency.Location = new System.Drawing.Point(300, 324);
+            this.lblEvery.Location = new System.Drawing.Point(300, 327);
+            this.nudFrequency.Location = new System.Drawing.Point(345, 324);
             this.nudFrequency.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.nudFrequency.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudFrequency.Size = new System.Drawing.Size(60, 20);
             this.cboUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboUnit.Location = new System.Drawing.Point(370, 324);
+            this.cboUnit.Location = new System.Drawing.Point(415, 324);
             this.cboUnit.Size = new System.Drawing.Size(100, 21);
             // 
             // btnAdd, btnEdit, btnDelete, btnRefresh, btnSave

@@ -71,7 +71,7 @@ namespace UINHelper2
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.chkAutoRun, this.chkTopMost, this.chkShowNotify, this.lblLanguage, this.cboLanguage, this.btnOK, this.btnCancel});
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
         }
