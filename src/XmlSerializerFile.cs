@@ -18,9 +18,10 @@ namespace UINHelper2
             MessageDataSet dataSet = new MessageDataSet();
             try
             {
-                FileStream stream = new FileStream(this.xmlFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                dataSet.ReadXml(stream);
-                stream.Close();
+                using (FileStream stream = new FileStream(this.xmlFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    dataSet.ReadXml(stream);
+                }
             }
             catch (Exception)
             {
@@ -33,9 +34,10 @@ namespace UINHelper2
             bool flag = true;
             try
             {
-                FileStream stream = new FileStream(this.xmlFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-                ds.WriteXml(stream, XmlWriteMode.WriteSchema);
-                stream.Close();
+                using (FileStream stream = new FileStream(this.xmlFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    ds.WriteXml(stream, XmlWriteMode.WriteSchema);
+                }
             }
             catch (Exception)
             {
