@@ -404,20 +404,26 @@ namespace UINHelper2
                         break;
                     case "Month":
                         // Months are counted from calendar fields only, ignoring day and time, and
-                        // forced to at least 1 so the reminder always advances.
+                        // forced to at least 1 so the reminder always advances; one more period is
+                        // added when that still lands at or before now.
                         int months = (DateTime.Today.Year - messageRow.datetime.Year) * 12 + (System.DateTime.Today.Month - messageRow.datetime.Month);
                         if (months == 0)
                             months = 1;
                         double monthsmult = Math.Ceiling((double)months / messageRow.frequency);
+                        if (messageRow.datetime.AddMonths((int)monthsmult * messageRow.frequency) <= System.DateTime.Now)
+                            monthsmult++;
                         messageRow.datetime = messageRow.datetime.AddMonths((int)monthsmult * messageRow.frequency);
                         break;
                     case "Year":
                         // Whole years apart, forced to at least 1; for example 2 years late with
-                        // frequency 3 gives ceil(2/3)=1, so 3 years are added.
+                        // frequency 3 gives ceil(2/3)=1, so 3 years are added. One more period is
+                        // added when that still lands at or before now.
                         int years = DateTime.Today.Year - messageRow.datetime.Year;
                         if (years == 0)
                             years = 1;
                         double yearsmult = Math.Ceiling((double)years / messageRow.frequency);
+                        if (messageRow.datetime.AddYears((int)yearsmult * messageRow.frequency) <= System.DateTime.Now)
+                            yearsmult++;
                         messageRow.datetime = messageRow.datetime.AddYears((int)yearsmult * messageRow.frequency);
                         break;
                     default:

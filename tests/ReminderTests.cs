@@ -69,6 +69,14 @@ namespace UINHelper2.Tests
             Add(set, "every quarter hour", 1, now.AddMinutes(-40), 15, "Minute", false);
             Add(set, "every day", 1, now.AddDays(-3).AddMinutes(30), 1, "Day", false);
             Add(set, "tomorrow", 0, now.AddDays(1), 1, "Minute", true);
+            Add(set, "every month", 1, now.AddMonths(-2).AddMinutes(-1), 1, "Month", false);
+            Add(set, "every year", 1, now.AddYears(-3).AddMinutes(-1), 1, "Year", false);
+            // Reminders shown long ago stay in the file, and a long file is still being read while
+            // the window is built.
+            for (int i = 0; i < 5000; i++)
+            {
+                Add(set, "shown " + i, 0, now.AddDays(-1), 1, "Minute", true).state = 1;
+            }
             new XmlSerializerFile(common.XmlFilePath).WriteXML(set);
 
             StartMain();
@@ -79,6 +87,8 @@ namespace UINHelper2.Tests
             Assert.Equal(now.AddMinutes(5), Saved("every quarter hour").datetime);
             Assert.Equal(now.AddMinutes(30), Saved("every day").datetime);
             Assert.Equal(0, Saved("tomorrow").state);
+            Assert.Equal(now.AddMonths(-2).AddMinutes(-1).AddMonths(3), Saved("every month").datetime);
+            Assert.Equal(now.AddYears(-3).AddMinutes(-1).AddYears(4), Saved("every year").datetime);
         }
     }
 }
