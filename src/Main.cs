@@ -444,6 +444,8 @@ namespace UINHelper2
         /// <param name="e"></param>
         private void timer1_Tick(object sender, System.EventArgs e)
         {
+            // Each tick runs to the next whole minute, so the ticks do not drift past one.
+            timer1.Interval = 60000 - (int)(DateTime.Now.TimeOfDay.TotalMilliseconds % 60000);
             ReadMessage();
         }
         private void ReadMessage()
