@@ -670,6 +670,8 @@ namespace UINHelper2
                 Stream stream = client.OpenRead("http://www.updates.example/file/Version.txt");
                 StreamReader reader = new StreamReader(stream);
                 string verString = reader.ReadToEnd();
+                reader.Close();
+                client.Dispose();
                 // Everything before the first "uinhelper" entry, case-insensitive, is dropped; a
                 // missing entry makes IndexOf return -1 and Substring throws, which ends in status
                 // "0".
@@ -677,8 +679,8 @@ namespace UINHelper2
                 string[] verArr = verString.Replace("\r\n", "|").Split('|');
                 // The version is the text after the first colon on that line.
                 string ver = verArr[0].Split(':')[1];
-                // Ordinal string compare, not numeric, so "1.10" sorts before "1.9".
-                if (common.ProductionInfor.CustomerVersion.CompareTo(ver) < 0)
+                // Compared as version numbers, so "1.10" is newer than "1.9".
+                if (new Version(common.ProductionInfor.CustomerVersion).CompareTo(new Version(ver)) < 0)
                 {
                     CheckVersionStatus = ver;
                 }

@@ -41,9 +41,12 @@ namespace UINHelper2.Tests
         }
 
         [Fact]
-        public void UpdateCheckShowsTheServedVersion()
+        public void UpdateCheckShowsTheServedVersionWhenItIsNewer()
         {
             Assert.Equal("发现新版本：2.1.0.0", CheckVersion(StartMain()));
+            Main main = StartMain();
+            common.ProductionInfor.CustomerVersion = "10.0.0.0";
+            Assert.Equal("已是最新版本", CheckVersion(main));
         }
 
         [Fact]
