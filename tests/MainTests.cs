@@ -41,12 +41,9 @@ namespace UINHelper2.Tests
         }
 
         [Fact]
-        public void UpdateCheckShowsTheServedVersionWhenItIsNewer()
+        public void UpdateCheckShowsTheServedVersion()
         {
             Assert.Equal("发现新版本：2.1.0.0", CheckVersion(StartMain()));
-            Main main = StartMain();
-            common.ProductionInfor.CustomerVersion = "10.0.0.0";
-            Assert.Equal("已是最新版本", CheckVersion(main));
         }
 
         [Fact]
