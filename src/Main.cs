@@ -375,13 +375,13 @@ namespace UINHelper2
         /// <param name="messageRow"></param>
         private void UpdateMessageOverdue(MessageDataSet.MessageDataTableRow messageRow)
         {
-            // Type 0 is one-off: a missed one gets state 2, while one shown on time gets state 1
+            // A missed one-off reminder becomes Overdue, while one shown on time becomes Finish
             // in UpdateMessage.
-            if (messageRow.type == 0)
+            if (messageRow.type == (int)common.MessageType.Once)
             {
-                messageRow.state = 2;
+                messageRow.state = (int)common.MessageStatus.Overdue;
             }
-            else if (messageRow.type == 1)
+            else if (messageRow.type == (int)common.MessageType.Repeat)
             {
                 // Repeating reminder: skip ahead by whole multiples of frequency to the first
                 // occurrence after now. Example: Minute, frequency 15, 40 minutes late:
@@ -466,11 +466,11 @@ namespace UINHelper2
 
         private void UpdateMessage(MessageDataSet.MessageDataTableRow messageRow)
         {
-            if (messageRow.type == 0)
+            if (messageRow.type == (int)common.MessageType.Once)
             {
-                messageRow.state = 1;
+                messageRow.state = (int)common.MessageStatus.Finish;
             }
-            else if (messageRow.type == 1)
+            else if (messageRow.type == (int)common.MessageType.Repeat)
             {
                 // Shown on time, so the next occurrence is exactly one period on.
                 switch (messageRow.Unit)

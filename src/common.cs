@@ -47,7 +47,7 @@ namespace UINHelper2
         {
             get
             {
-                return (MessageDataSet.MessageDataTableRow[]) Message.MessageDataTable.Select("state =" + 0);
+                return (MessageDataSet.MessageDataTableRow[]) Message.MessageDataTable.Select("state =" + (int)MessageStatus.Waiting);
             }
         }
 
