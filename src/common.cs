@@ -72,10 +72,10 @@ namespace UINHelper2
         {
             Minute = 1,
             Hour = 60,
-            Day = 0x5a0,
-            Week = 0x2760,
-            Month = 0x2761,
-            Year = 0x2762
+            Day = 1440,
+            Week = 10080,
+            Month = 10081,
+            Year = 10082
         }
 
         public enum Language
