@@ -65,9 +65,7 @@ namespace UINHelper2
             // file to load.
             if (!File.Exists(common.XmlFilePath))
             {
-                XmlSerializerFile x = new XmlSerializerFile(common.XmlFilePath);
-                MessageDataSet set = new MessageDataSet();
-                x.WriteXML(set);
+                new XmlSerializerFile(common.XmlFilePath).WriteXML(new MessageDataSet());
             }
 
             common.ProductionInfor = new AssemblyHelper().Init();
@@ -434,8 +432,7 @@ namespace UINHelper2
             // Each change is committed and the whole data set is rewritten to the reminder file
             // right away.
             common.Message.AcceptChanges();
-            XmlSerializerFile x = new XmlSerializerFile(common.XmlFilePath);
-            x.WriteXML(common.Message);
+            new XmlSerializerFile(common.XmlFilePath).WriteXML(common.Message);
         }
         /// <summary>
         /// 每分钟检查并提醒各种循环消息
@@ -499,8 +496,7 @@ namespace UINHelper2
             }
 
             common.Message.AcceptChanges();
-            XmlSerializerFile x = new XmlSerializerFile(common.XmlFilePath);
-            x.WriteXML(common.Message);
+            new XmlSerializerFile(common.XmlFilePath).WriteXML(common.Message);
         }
 
         /// <summary>

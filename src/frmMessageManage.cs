@@ -208,8 +208,7 @@ namespace UINHelper2
         private void SaveMessages()
         {
             common.Message.AcceptChanges();
-            XmlSerializerFile x = new XmlSerializerFile(common.XmlFilePath);
-            x.WriteXML(common.Message);
+            new XmlSerializerFile(common.XmlFilePath).WriteXML(common.Message);
             ShowMessages();
         }
 
