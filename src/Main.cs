@@ -251,7 +251,7 @@ namespace UINHelper2
             this.MaximizeBox = false;
             this.Name = "Main";
             this.Activated += new System.EventHandler(this.Main_Activated);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Main_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
@@ -260,7 +260,7 @@ namespace UINHelper2
 
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void Main_Load(object sender, System.EventArgs e)
         {
             btnAbout.Image = UINImage.imageAbout;
             btnAbout.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -524,7 +524,7 @@ namespace UINHelper2
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             // Check whether the endSessionPending flag is set.
-            // If it's set, allow Form1 to close.
+            // If it's set, allow the form to close.
             if (endSessionPending)
             {
                 e.Cancel = false;
@@ -543,7 +543,7 @@ namespace UINHelper2
             if (m.Msg == WM_QUERYENDSESSION)
             {
                 // Set the endSessionPending set before Windows shuts down,
-                // in order to allow Form1 to close.
+                // in order to allow the form to close.
                 endSessionPending = true;
             }
             base.WndProc(ref m);
